@@ -542,11 +542,15 @@ namespace WebScanTab112005
 
 		private void cmdCheckForUpdate1_Click(object sender, System.EventArgs e)
 		{	
+			CheckForUpdate0();
 		}
 
 
 		private void CheckForUpdate0()
 		{
+			ShellLib.ShellExecute pInv = new ShellLib.ShellExecute();
+			pInv.Path = "http://www.pellerio.com";
+			pInv.Execute();
 		}
 
 		public void Break1()

@@ -931,6 +931,7 @@ namespace WebScanTab112005
 			Form1.ScanShowSecondsText1 = listBox1.Text;
 			lblScanShowSeconds1.Text = Form1.ScanShowSecondsText1;	
 			Form1.ScanShowSecondsInt1 = Convert.ToInt32(Form1.ScanShowSecondsText1);
+			Form1.ReloadForm1Flag1 = "changed";
 
 		}
 
@@ -1087,6 +1088,7 @@ namespace WebScanTab112005
 			lblWebSiteShow1.Text = "15";
 		    Form1.ScanShowSecondsText1 = "60";
 			lblScanShowSeconds1.Text = "60";
+			Form1.ReloadForm1Flag1 = "changed";
 			Form1.ScanDelaySecondsText1 = "3";
 			lblProgramReset2.Text = "3";
 			Form1.AutoRestart1 = "True";
