@@ -6,7 +6,7 @@ FOLDER = run/c:/Program Files/TelviTix/WebAlertEagle
 test:
 	dotnet build tests/ScanControl.Tests.csproj
 	mono "$(RUNNER)" tests/bin/Debug/net48/ScanControl.Tests.dll -xml tests/bin/results.xml; \
-	status=$$?; sed -n 's/.* passed="\([0-9]*\)" failed="\([0-9]*\)".*/xunit: \1 passed, \2 failed/p' tests/bin/results.xml; exit $$status
+	status=$$?; sed -n '/<assembly /s/.* passed="\([0-9]*\)" failed="\([0-9]*\)".*/xunit: \1 passed, \2 failed/p' tests/bin/results.xml; exit $$status
 
 start:
 	dotnet build src/ScanControl.csproj
