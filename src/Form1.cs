@@ -596,14 +596,14 @@ namespace WebScanTab112005
 				{
 					proc.CloseMainWindow();
 					// Kill ends the process even if the close request from CloseMainWindow is
-					// ignored.
-					proc.Kill();
+					// ignored; a process that has already closed is not killed again.
+					if(!proc.HasExited) proc.Kill();
 				}
 
 				if (name2 == "TelviTix Systems, Inc. ®    WebAlertEagle  WebScanner")
 				{
 					proc.CloseMainWindow();
-					proc.Kill();
+					if(!proc.HasExited) proc.Kill();
 				}
 
 				// Every process is listed, including those without a window, which show up as
@@ -615,6 +615,7 @@ namespace WebScanTab112005
 			Visible = true;
 
 			tmrSec1.Enabled = false;
+			ScanProgramTicks1 = 0;
 			lblScanProgramTimer1.BackColor = Color.Red;
 			lblScanProgramTimer1.Text = "0";
 

@@ -651,8 +651,7 @@ namespace WebScanTab112005
 		/// Each path box is saved without its drive letter, so the file holds drive-less paths. For
 		/// example "D:\Program Files\TelviTix\WebAlertEagle\WebSites1-all.txt" is stored as
 		/// "\Program Files\TelviTix\WebAlertEagle\WebSites1-all.txt". Text without a colon at index
-		/// 1, such as the defaults, is stored as typed. Text shorter than two characters throws in
-		/// Substring, and the catch then reports that the settings were not saved.
+		/// 1, such as the defaults, or shorter than two characters, is stored as typed.
 		/// </summary>
 		void SaveSettings1()
 		{
@@ -664,7 +663,7 @@ namespace WebScanTab112005
 				int FullLength1 = txtSettingsFile1.Text.Length; // The length of the file.	
 
 				//See if the local drive is properly set
-				string CheckDrive1 = txtSettingsFile1.Text.Substring(1,1);
+				string CheckDrive1 = txtSettingsFile1.Text.PadRight(2).Substring(1,1);
 				if (CheckDrive1 == ":")
 				{
 				
@@ -682,7 +681,7 @@ namespace WebScanTab112005
 				int FullLength2 = txtSettingsHomeLogo1.Text.Length; // The length of the file.	
 
 				//See if the local drive is properly set
-				string CheckDrive2 = txtSettingsHomeLogo1.Text.Substring(1,1);
+				string CheckDrive2 = txtSettingsHomeLogo1.Text.PadRight(2).Substring(1,1);
 				if (CheckDrive2 == ":")
 				{
 				
@@ -699,7 +698,7 @@ namespace WebScanTab112005
 				int FullLength3 = txtWebAlertProgram1.Text.Length; // The length of the file.	
 
 				//See if the local drive is properly set
-				string CheckDrive3 = txtWebAlertProgram1.Text.Substring(1,1);
+				string CheckDrive3 = txtWebAlertProgram1.Text.PadRight(2).Substring(1,1);
 				if (CheckDrive3 == ":")
 				{
 				
@@ -767,6 +766,7 @@ namespace WebScanTab112005
 		/// </summary>
 		public void LoadSettings1()
 		{
+			StreamReader myInput1 = null;
 			try
 			{
 				//Make sure the Local Drive is set
@@ -778,7 +778,7 @@ namespace WebScanTab112005
 					Form1.LocalDrive1 = "C:";
 				}
 
-				StreamReader myInput1 = new StreamReader("c:/Program Files/TelviTix/WebAlertEagle/ControlSettings1.txt");
+				myInput1 = new StreamReader("c:/Program Files/TelviTix/WebAlertEagle/ControlSettings1.txt");
 
 				int SettingNumber2;
 				string inputString2;
@@ -911,6 +911,10 @@ namespace WebScanTab112005
 
 			catch(Exception ex)
 			{
+				if (myInput1 != null)
+				{
+					myInput1.Close();
+				}
 
 				MessageBox.Show(ex.Message 
 					+ "\n Make sure the settings can accessed from the " + Form1.LocalDrive1 + " drive. \nIf necessary, change the local drive setting.", 
@@ -973,8 +977,8 @@ namespace WebScanTab112005
 
 		/// <summary>
 		/// Replaces the first two characters of the chosen path with the selected drive. For
-		/// example "E:\Sites\a.txt" with drive "C:" shows "C:\Sites\a.txt". It assumes the dialog
-		/// returns a path beginning with a drive letter and a colon.
+		/// example "E:\Sites\a.txt" with drive "C:" shows "C:\Sites\a.txt". A path with no drive
+		/// letter, such as one on a network share, is shown as picked.
 		/// </summary>
 		void OpenWebSiteFile1()
 		{
@@ -992,7 +996,7 @@ namespace WebScanTab112005
 				//Make all of the Local Drives the same..
 				string CropFile1 = Form1.WebSiteDefaultFile1.Substring(2,FullLength1 - 2);
 				// The drive shown is the one selected now, not the drive the file was picked from.
-				string TempDriveAndFile1 = Form1.LocalDrive1 + CropFile1;
+				string TempDriveAndFile1 = Form1.WebSiteDefaultFile1.IndexOf(":") == 1 ? Form1.LocalDrive1 + CropFile1 : Form1.WebSiteDefaultFile1;
 				//Display the selected file name on the screen.
 				txtSettingsFile1.Text = TempDriveAndFile1;
 			}
@@ -1016,7 +1020,7 @@ namespace WebScanTab112005
 				//Make all of the Local Drives the same..
 				string CropFile1 = Form1.HomeLogo1.Substring(2,FullLength1 - 2);
 				// Same drive swap as for the web site file.
-				string TempDriveAndFile1 = Form1.LocalDrive1 + CropFile1;
+				string TempDriveAndFile1 = Form1.HomeLogo1.IndexOf(":") == 1 ? Form1.LocalDrive1 + CropFile1 : Form1.HomeLogo1;
 
 				//Display the selected file name on the screen.
 				txtSettingsHomeLogo1.Text = TempDriveAndFile1;
@@ -1068,7 +1072,7 @@ namespace WebScanTab112005
 				//Make all of the Local Drives the same..
 				string CropFile1 = Form1.WebAlertProgramFile1.Substring(2,FullLength1 - 2);
 				// Same drive swap as for the web site file.
-				string TempDriveAndFile1 = Form1.LocalDrive1 + CropFile1;
+				string TempDriveAndFile1 = Form1.WebAlertProgramFile1.IndexOf(":") == 1 ? Form1.LocalDrive1 + CropFile1 : Form1.WebAlertProgramFile1;
 
 				//Display the selected file name on the screen.
 				txtWebAlertProgram1.Text = TempDriveAndFile1;

@@ -60,13 +60,15 @@ namespace WebScanTab112005.Tests
 		}
 
 		[Fact]
-		public void KillScanListsProcessesAndStopsTheTimerAndClearEmptiesTheList()
+		public void KillScanListsProcessesAndStopsAndResetsTheTimerAndClearEmptiesTheList()
 		{
 			using (Form1 form = Start("60", "True"))
 			{
 				form.Show();
 				Drive.Get<Timer>(form, "tmrSec1").Enabled = true;
+				Form1.ScanProgramTicks1 = 30;
 				Drive.Get<Button>(form, "button1").PerformClick();
+				Assert.Equal(0, Form1.ScanProgramTicks1);
 
 				TextBox list = Drive.Get<TextBox>(form, "txtProcess1");
 				Assert.True(list.Lines.Length >= System.Diagnostics.Process.GetProcesses().Length);

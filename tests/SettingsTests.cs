@@ -138,15 +138,20 @@ namespace WebScanTab112005.Tests
 		}
 
 		[Fact]
-		public void SaveReportsAPathBoxShorterThanTwoCharactersAndLeavesTheFile()
+		public void SaveStoresAnEmptyOrOneCharacterPathBoxAsTypedWithTheOtherChanges()
 		{
 			using (Settings1 window = Open(Saved))
 			{
+				Drive.Get<TextBox>(window, "txtSettingsHome1").Text = "Changed County";
+				Drive.Get<TextBox>(window, "txtSettingsHomeLogo1").Text = "";
 				Drive.Get<TextBox>(window, "txtWebAlertProgram1").Text = "x";
 
-				Assert.Equal(new string[] { "Save Setting Changes", "Settings NOT successfully saved." },
+				Assert.Equal(new string[] { "Save Setting Changes", "Settings Saved." },
 					Drive.Answer(Drive.Get<Button>(window, "button1").PerformClick, DialogResult.Yes));
-				Assert.Equal(Saved, File.ReadAllText(Drive.SettingsFile));
+				string[] lines = File.ReadAllLines(Drive.SettingsFile);
+				Assert.Equal("$$$6***Form1.HomeUserName1###Changed County@@@", lines[5]);
+				Assert.Equal("$$$8***Form1.HomeLogo1###@@@", lines[7]);
+				Assert.Equal("$$$10***Form1.WebAlertProgramFile1###x@@@", lines[9]);
 			}
 		}
 	}
