@@ -101,8 +101,8 @@ namespace WebScanTab112005
 			ReloadForm1Flag1 = null;
 			ShowInstructions1 = 0;
 
-			Settings1 pInv = new Settings1();
-			pInv.LoadSettings1();
+			Settings1 settingsWindow = new Settings1();
+			settingsWindow.LoadSettings1();
 
 			// This stays after LoadSettings1 so the label shows the value that call leaves in
 			// ScanShowSecondsText1.
@@ -548,9 +548,9 @@ namespace WebScanTab112005
 
 		private void CheckForUpdate0()
 		{
-			ShellLib.ShellExecute pInv = new ShellLib.ShellExecute();
-			pInv.Path = "http://www.pellerio.com";
-			pInv.Execute();
+			ShellLib.ShellExecute shellExecute = new ShellLib.ShellExecute();
+			shellExecute.Path = "http://www.pellerio.com";
+			shellExecute.Execute();
 		}
 
 		public void Break1()
@@ -565,10 +565,10 @@ namespace WebScanTab112005
 
 		private void LaunchScanProgram1()
 		{
-			ShellLib.ShellExecute pInv = new ShellLib.ShellExecute();
+			ShellLib.ShellExecute shellExecute = new ShellLib.ShellExecute();
 			WebAlertProgramFile1 ="C:\\Program Files\\TelviTix\\WebAlertEagle\\WebScanTab112005.exe";
-			pInv.Path = WebAlertProgramFile1;
-			pInv.Execute();
+			shellExecute.Path = WebAlertProgramFile1;
+			shellExecute.Execute();
 			// The run timer starts only after Execute returns, so an exception from the launch
 			// leaves it stopped.
 			tmrSec1.Enabled = true;	
@@ -754,13 +754,13 @@ namespace WebScanTab112005
 
 		private void cmdSettings1_Click(object sender, System.EventArgs e)
 		{
-			Settings1 pInv = new Settings1();
-			pInv.LoadSettings1();
-			pInv.Show();
+			Settings1 settingsWindow = new Settings1();
+			settingsWindow.LoadSettings1();
+			settingsWindow.Show();
 			// Setting TopMost on and then off brings the window to the front without keeping it
 			// above other windows.
-			pInv.TopMost = true;
-			pInv.TopMost = false;
+			settingsWindow.TopMost = true;
+			settingsWindow.TopMost = false;
 		}
 
 		private void tmrFormReload1_Tick(object sender, System.EventArgs e)
@@ -779,19 +779,19 @@ namespace WebScanTab112005
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-		Form3 pInv = new Form3();
-			pInv.Show();
-			pInv.TopMost = true;
+		Form3 instructionsWindow = new Form3();
+			instructionsWindow.Show();
+			instructionsWindow.TopMost = true;
 
 			ShowInstructions1 = 1;				
 		}
 
 		private void button3_Click(object sender, System.EventArgs e)
 		{
-			About1 pInv = new About1();
-			pInv.Show();
-			pInv.TopMost = true;
-			pInv.TopMost = false;
+			About1 supportWindow = new About1();
+			supportWindow.Show();
+			supportWindow.TopMost = true;
+			supportWindow.TopMost = false;
 		}
 	}
 }
