@@ -582,17 +582,16 @@ namespace WebScanTab112005
 
 		private void KillScanProgram1()
 		{
-			string name1 = "";
-			string name2 = "";
+			string windowTitle = "";
 			Process[] processes = Process.GetProcesses();
 
-			StringBuilder sb = new StringBuilder(name1, 1000);
+			StringBuilder sb = new StringBuilder(1000);
 			foreach (Process proc in processes)
 			{
-				name2 = proc.MainWindowTitle.ToString();
+				windowTitle = proc.MainWindowTitle;
 				// Processes are matched only by exact main window title. A change in the scanner's
 				// title text stops them from being killed.
-				if (name2 == "WebAlertEagle™ WebSiteDisplayForm")
+				if (windowTitle == "WebAlertEagle™ WebSiteDisplayForm")
 				{
 					proc.CloseMainWindow();
 					// Kill ends the process even if the close request from CloseMainWindow is
@@ -600,7 +599,7 @@ namespace WebScanTab112005
 					if(!proc.HasExited) proc.Kill();
 				}
 
-				if (name2 == "TelviTix Systems, Inc. ®    WebAlertEagle  WebScanner")
+				if (windowTitle == "TelviTix Systems, Inc. ®    WebAlertEagle  WebScanner")
 				{
 					proc.CloseMainWindow();
 					if(!proc.HasExited) proc.Kill();
@@ -608,7 +607,7 @@ namespace WebScanTab112005
 
 				// Every process is listed, including those without a window, which show up as
 				// blank lines.
-				sb.AppendLine(proc.MainWindowTitle.ToString());
+				sb.AppendLine(proc.MainWindowTitle);
 				txtProcess1.Text = sb.ToString();
 			}	
 
