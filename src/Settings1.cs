@@ -989,7 +989,6 @@ namespace WebScanTab112005
 				//Assign the the web site file the local web site file.
 				Form1.WebSiteDefaultFile1 = openFileDialog1.FileName;
 		
-				Form1.WebSiteDefaultFile1.IndexOf(":");
 				//get the length of the string
 				int FullLength1 = Form1.WebSiteDefaultFile1.Length; // The length of the file.
 
@@ -1013,7 +1012,6 @@ namespace WebScanTab112005
 				//Assign the home logo image file to the local image logo file.
 				Form1.HomeLogo1 = openFileDialog1.FileName;
 		
-				Form1.HomeLogo1.IndexOf(":");
 				//get the length of the string
 				int FullLength1 = Form1.HomeLogo1.Length; // The length of the file.
 
@@ -1065,7 +1063,6 @@ namespace WebScanTab112005
 				//Assign the selected program file.
 				Form1.WebAlertProgramFile1 = openFileDialog1.FileName;
 		
-				Form1.WebAlertProgramFile1.IndexOf(":");
 				//get the length of the string
 				int FullLength1 = Form1.WebAlertProgramFile1.Length; // The length of the file.
 
